@@ -1,9 +1,9 @@
 namespace KendoGridCRUD.App_Code
 {
     using System;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     
     
@@ -45,7 +45,7 @@ namespace KendoGridCRUD.App_Code
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Product> Products
+        public System.Data.Entity.Core.Objects.ObjectSet<Product> Products
         {
             get
             {
@@ -56,7 +56,7 @@ namespace KendoGridCRUD.App_Code
                 return _Products;
             }
         }
-        private System.Data.Objects.ObjectSet<Product> _Products;
+        private System.Data.Entity.Core.Objects.ObjectSet<Product> _Products;
         #endregion
         #region AddTo Methods
         /// <summary>
